@@ -26,9 +26,9 @@ public class RainSpawn : MonoBehaviour
         if (timer <= 0)
         {
             SpawnRain(new Vector3(Random.Range(
-                - indicatorTransform.transform.position.x,
-                indicatorTransform.transform.position.x),
-                indicatorTransform.transform.position.y, 0), minTime, maxTime);    
+                - indicatorTransform.position.x,
+                indicatorTransform.position.x),
+                indicatorTransform.position.y, 0), minTime, maxTime);    
         }
     }
     
