@@ -98,8 +98,8 @@ public static class PlayerLoop
                 body.transform.position += body.velocity * Time.deltaTime;
                 foreach (Collider2D box in components.OfType<Collider2D>())
                 {
-                    Vector3 offset = body.transform.position + box.transform.position * -1;
-                    if (box.gameObject != body.gameObject && Math.Abs(offset.x) * 2 <= box.size.x && Math.Abs(offset.y) * 2 <= box.size.y)
+                    Vector3 position = body.transform.position, centre = box.transform.position;
+                    if (box.gameObject != body.gameObject && Math.Abs(position.x - centre.x) * 2 <= box.size.x && Math.Abs(position.y - centre.y) * 2 <= box.size.y)
                     {
                         Call(body.gameObject.components, "OnCollisionEnter2D", new Collision2D(box));
                     }
